@@ -1,0 +1,92 @@
+using System;
+using System.Runtime.ExceptionServices;
+using Teigha.Runtime;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace Welvivio.Hbim.DatabaseServices
+{
+  public class ElevObj : IDisposable
+  {
+    unsafe private HbElevObj* m_pElevObj;
+
+    public unsafe ElevObj(IntPtr unmanagedPointer)
+    {
+      unsafe
+      {
+        m_pElevObj = (HbElevObj*)unmanagedPointer.ToPointer();
+      }
+    }
+
+    public unsafe ElevObj()
+    {
+      unsafe
+      {
+        HbElevObj* pMemory = (HbElevObj*)Module1.@new(16ul);
+        bool constructed = false;
+        HbElevObj* pElevObj;
+        try
+        {
+          if (pMemory != null)
+            pElevObj = Module1.lh(pMemory);
+          else
+            pElevObj = null;
+          constructed = true;
+        }
+        finally
+        {
+          if (!constructed)
+          {
+            Module1.delete((void*)pMemory);
+          }
+        }
+        m_pElevObj = pElevObj;
+      }
+    }
+
+    public unsafe bool IsUnconnected()
+    {
+      unsafe
+      {
+        return Module1.lg(m_pElevObj);
+      }
+    }
+
+    public unsafe void Unconnected()
+    {
+      unsafe
+      {
+        Module1.lf(m_pElevObj);
+      }
+    }
+
+    private unsafe void ReleaseElevObj()
+    {
+      HbElevObj* pElevObj = this.m_pElevObj;
+      if (pElevObj != null)
+      {
+        Module1.delete((void*)pElevObj);
+      }
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual unsafe void Dispose(bool disposing)
+    {
+      if (disposing)
+      {
+        HbElevObj* pHbElevObj = this.m_pElevObj;
+        if (pHbElevObj != null)
+          Module1.delete((void*)pHbElevObj);
+      }
+      else
+      {
+        this.ReleaseElevObj();
+      }
+    }
+
+    public void Dispose()
+    {
+      this.Dispose(true);
+      GC.SuppressFinalize((object)this);
+    }
+  }
+}
