@@ -20,6 +20,11 @@ namespace Welvivio.Hbim.DatabaseServices
       }
     }
 
+    // ~HbObject(): HbObject holds nothing of its own; the base Dispose releases the native object.
+    private void lw()
+    {
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected override void Dispose(bool disposing)
     {

@@ -1,6 +1,5 @@
 using System;
 using Teigha.DatabaseServices;
-using Teigha.GraphicsInterface;
 using Teigha.Runtime;
 using System.Runtime.InteropServices.ComTypes;
 
