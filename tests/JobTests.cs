@@ -67,6 +67,8 @@ namespace HbimBaseMgd.Tests
         Assert.False(elevObj.IsUnconnected());
         elevObj.Unconnected();
         Assert.True(elevObj.IsUnconnected());
+        // Disposed here and again by the using: the native object is released once.
+        elevObj.Dispose();
       }
     }
 

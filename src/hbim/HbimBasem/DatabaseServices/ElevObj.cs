@@ -76,6 +76,7 @@ namespace Welvivio.Hbim.DatabaseServices
         HbElevObj* pHbElevObj = this.m_pElevObj;
         if (pHbElevObj != null)
           Module1.delete((void*)pHbElevObj);
+        this.m_pElevObj = null;
       }
       else
       {
