@@ -20,44 +20,44 @@ internal static unsafe class Module1
   }
 
   // HbElevObj::HbElevObj(): connected.
-  internal static HbElevObj* lh(HbElevObj* pElevObj)
+  internal static HbElevObj* ConstructElevObj(HbElevObj* pElevObj)
   {
     *(bool*)pElevObj = false;
     return pElevObj;
   }
 
   // HbElevObj::isUnconnected
-  internal static bool lg(HbElevObj* pElevObj)
+  internal static bool IsUnconnected(HbElevObj* pElevObj)
   {
     return *(bool*)pElevObj;
   }
 
   // HbElevObj::unconnected
-  internal static void lf(HbElevObj* pElevObj)
+  internal static void Unconnected(HbElevObj* pElevObj)
   {
     *(bool*)pElevObj = true;
   }
 
   // CHbLevel::elevation
-  internal static double ln(CHbLevel* pLevel)
+  internal static double GetElevation(CHbLevel* pLevel)
   {
     return *(double*)((byte*)pLevel + 8);
   }
 
   // CHbLevel::setElevation
-  internal static void lm(CHbLevel* pLevel, double elevation)
+  internal static void SetElevation(CHbLevel* pLevel, double elevation)
   {
     *(double*)((byte*)pLevel + 8) = elevation;
   }
 
   // CHbDictRecord::setDatabaseDefaults
-  internal static void kv(CHbDictRecord* pRecord, OdDbDatabase* pDatabase)
+  internal static void SetDatabaseDefaults(CHbDictRecord* pRecord, OdDbDatabase* pDatabase)
   {
     *(OdDbDatabase**)pRecord = pDatabase;
   }
 
   // CHbEntity::setDatabaseDefaults: a null database keeps the entity's own.
-  internal static void lo(CHbEntity* pEntity, OdDbDatabase* pDatabase, bool doSubents)
+  internal static void SetDatabaseDefaults(CHbEntity* pEntity, OdDbDatabase* pDatabase, bool doSubents)
   {
     if (pDatabase != null)
       *(OdDbDatabase**)pEntity = pDatabase;

@@ -9,7 +9,7 @@ using System.Runtime.Versioning;
 using System.Security;
 using System.Threading;
 
-namespace b
+namespace CrtImplementationDetails
 {
   internal class ModuleUninitializer : Stack
   {

@@ -17,7 +17,7 @@ namespace Welvivio.Hbim.DatabaseServices
       {
         IntPtr databasePtr = ((DisposableWrapper)database).UnmanagedObject;
         OdDbDatabase* pDatabase = (OdDbDatabase*)databasePtr.ToPointer();
-        Module1.kv(this.GetImpObj(), pDatabase);
+        Module1.SetDatabaseDefaults(this.GetImpObj(), pDatabase);
       }
     }
 

@@ -27,7 +27,7 @@ namespace Welvivio.Hbim.DatabaseServices
         try
         {
           if (pMemory != null)
-            pElevObj = Module1.lh(pMemory);
+            pElevObj = Module1.ConstructElevObj(pMemory);
           else
             pElevObj = null;
           constructed = true;
@@ -47,7 +47,7 @@ namespace Welvivio.Hbim.DatabaseServices
     {
       unsafe
       {
-        return Module1.lg(m_pElevObj);
+        return Module1.IsUnconnected(m_pElevObj);
       }
     }
 
@@ -55,7 +55,7 @@ namespace Welvivio.Hbim.DatabaseServices
     {
       unsafe
       {
-        Module1.lf(m_pElevObj);
+        Module1.Unconnected(m_pElevObj);
       }
     }
 

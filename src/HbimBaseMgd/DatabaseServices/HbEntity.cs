@@ -17,7 +17,7 @@ namespace Welvivio.Hbim.DatabaseServices
       unsafe
       {
         IntPtr databasePtr = ((DisposableWrapper)database).UnmanagedObject;
-        Module1.lo(GetImpObj(), (OdDbDatabase*)databasePtr.ToPointer(), doSubents);
+        Module1.SetDatabaseDefaults(GetImpObj(), (OdDbDatabase*)databasePtr.ToPointer(), doSubents);
       }
     }
 
@@ -25,7 +25,7 @@ namespace Welvivio.Hbim.DatabaseServices
     {
       unsafe
       {
-        Module1.lo(GetImpObj(), null, false);
+        Module1.SetDatabaseDefaults(GetImpObj(), null, false);
       }
     }
 

@@ -21,7 +21,7 @@ namespace Welvivio.Hbim.DatabaseServices
     }
 
     // ~HbObject(): HbObject holds nothing of its own; the base Dispose releases the native object.
-    private void lw()
+    private void DestroyHbObject()
     {
     }
 
@@ -32,7 +32,7 @@ namespace Welvivio.Hbim.DatabaseServices
       {
         try
         {
-          lw();
+          DestroyHbObject();
         }
         finally
         {

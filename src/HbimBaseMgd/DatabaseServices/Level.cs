@@ -14,11 +14,11 @@ namespace Welvivio.Hbim.DatabaseServices
     {
       get
       {
-        return Module1.ln(GetImpObj());
+        return Module1.GetElevation(GetImpObj());
       }
       set
       {
-        Module1.lm(GetImpObj(), value);
+        Module1.SetElevation(GetImpObj(), value);
       }
     }
 
