@@ -26,7 +26,7 @@ namespace CrtImplementationDetails
         RuntimeHelpers.PrepareConstrainedRegions();
         Monitor.Enter(@lock, ref lockTaken);
         RuntimeHelpers.PrepareDelegate(handler);
-        this.Push((object)handler);
+        this.Push(handler);
       }
       finally
       {

@@ -1,6 +1,5 @@
 using System;
 using Teigha.DatabaseServices;
-using Teigha.Runtime;
 
 namespace Welvivio.Hbim.DatabaseServices
 {
@@ -15,9 +14,7 @@ namespace Welvivio.Hbim.DatabaseServices
     {
       unsafe
       {
-        IntPtr databasePtr = ((DisposableWrapper)database).UnmanagedObject;
-        OdDbDatabase* pDatabase = (OdDbDatabase*)databasePtr.ToPointer();
-        Module1.SetDatabaseDefaults(this.GetImpObj(), pDatabase);
+        Module1.SetDatabaseDefaults(this.GetImpObj(), (OdDbDatabase*)database.UnmanagedObject.ToPointer());
       }
     }
 

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.ExceptionServices;
-using Teigha.Runtime;
-using System.Runtime.InteropServices.ComTypes;
 
 namespace Welvivio.Hbim.DatabaseServices
 {
@@ -21,7 +19,7 @@ namespace Welvivio.Hbim.DatabaseServices
     {
       unsafe
       {
-        HbElevObj* pMemory = (HbElevObj*)Module1.@new(16ul);
+        HbElevObj* pMemory = (HbElevObj*)Module1.@new((ulong)sizeof(HbElevObj));
         bool constructed = false;
         HbElevObj* pElevObj;
         try
@@ -36,7 +34,7 @@ namespace Welvivio.Hbim.DatabaseServices
         {
           if (!constructed)
           {
-            Module1.delete((void*)pMemory);
+            Module1.delete(pMemory);
           }
         }
         m_pElevObj = pElevObj;
@@ -61,10 +59,9 @@ namespace Welvivio.Hbim.DatabaseServices
 
     private unsafe void ReleaseElevObj()
     {
-      HbElevObj* pElevObj = this.m_pElevObj;
-      if (pElevObj != null)
+      if (this.m_pElevObj != null)
       {
-        Module1.delete((void*)pElevObj);
+        Module1.delete(this.m_pElevObj);
       }
     }
 
@@ -73,9 +70,8 @@ namespace Welvivio.Hbim.DatabaseServices
     {
       if (disposing)
       {
-        HbElevObj* pHbElevObj = this.m_pElevObj;
-        if (pHbElevObj != null)
-          Module1.delete((void*)pHbElevObj);
+        if (this.m_pElevObj != null)
+          Module1.delete(this.m_pElevObj);
         this.m_pElevObj = null;
       }
       else
@@ -87,7 +83,7 @@ namespace Welvivio.Hbim.DatabaseServices
     public void Dispose()
     {
       this.Dispose(true);
-      GC.SuppressFinalize((object)this);
+      GC.SuppressFinalize(this);
     }
   }
 }

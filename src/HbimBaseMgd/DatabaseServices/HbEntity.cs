@@ -1,7 +1,5 @@
 using System;
 using Teigha.DatabaseServices;
-using Teigha.Runtime;
-using System.Runtime.InteropServices.ComTypes;
 
 namespace Welvivio.Hbim.DatabaseServices
 {
@@ -16,8 +14,7 @@ namespace Welvivio.Hbim.DatabaseServices
     {
       unsafe
       {
-        IntPtr databasePtr = ((DisposableWrapper)database).UnmanagedObject;
-        Module1.SetDatabaseDefaults(GetImpObj(), (OdDbDatabase*)databasePtr.ToPointer(), doSubents);
+        Module1.SetDatabaseDefaults(GetImpObj(), (OdDbDatabase*)database.UnmanagedObject.ToPointer(), doSubents);
       }
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
 using Teigha.Runtime;
-using System.Runtime.InteropServices.ComTypes;
 
 namespace Welvivio.Hbim.DatabaseServices
 {

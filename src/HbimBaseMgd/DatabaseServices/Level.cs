@@ -1,5 +1,4 @@
 using System;
-using Teigha.DatabaseServices;
 
 namespace Welvivio.Hbim.DatabaseServices
 {
